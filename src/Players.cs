@@ -1,0 +1,16 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class Players : MonoBehaviour
+{
+    public Sprite[] player;
+    public string[] name;
+
+    public void ChangePlayer()
+    {
+        // The upper bound is exclusive; name must be at least as long as player.
+        int randon = Random.Range(0, player.Length);
+        transform.GetChild(1).GetComponent<Image>().sprite = player[randon];
+        transform.GetChild(2).GetComponent<Text>().text = name[randon];
+    }
+}
