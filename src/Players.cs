@@ -9,8 +9,8 @@ public class Players : MonoBehaviour
     public void ChangePlayer()
     {
         // The upper bound is exclusive; name must be at least as long as player.
-        int randon = Random.Range(0, player.Length);
-        transform.GetChild(1).GetComponent<Image>().sprite = player[randon];
-        transform.GetChild(2).GetComponent<Text>().text = name[randon];
+        int index = Random.Range(0, player.Length);
+        transform.GetChild(1).GetComponent<Image>().sprite = player[index];
+        transform.GetChild(2).GetComponent<Text>().text = name[index];
     }
 }
